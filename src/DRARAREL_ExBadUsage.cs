@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace gallanix.selnedor.eid {
+
+/// <summary>
+/// Managed form of a native bad-usage error, wrapping a derived native object through an upcast
+/// base pointer.
+/// </summary>
+public class DRARAREL_ExBadUsage : DRARAREL_Exception {
+  private HandleRef swigCPtr;
+
+  internal DRARAREL_ExBadUsage(IntPtr cPtr, bool cMemoryOwn) : base(cvmwlib_dotNetPINVOKE.DRARAREL_ExBadUsage_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(DRARAREL_ExBadUsage obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// Ownership flag is cleared before deleting so repeated dispose calls never free twice.
+  /// </summary>
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          cvmwlib_dotNetPINVOKE.delete_DRARAREL_ExBadUsage(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+  public DRARAREL_ExBadUsage() : this(cvmwlib_dotNetPINVOKE.new_DRARAREL_ExBadUsage(), true) {
+  }
+}
+
+}
