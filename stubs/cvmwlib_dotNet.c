@@ -8,23 +8,32 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 #include <wchar.h>
+
+/* What a card hands out and keeps: each kind of object has its slot, refreshed on every call. */
+enum { S_ID, S_PHOTO, S_AUTHKEY, S_SOD, S_VERSION, S_XML, S_ROOTCAPUB, S_CERTS, S_CERT, S_COUNT = S_CERT + 4 };
 
 /* One native object of any class; each class uses the fields it needs, and every delete frees it. */
 typedef struct Obj {
   int code;                /* error: its code */
-  char *text;              /* config: the name */
+  char *text;              /* config: the name; reader, card: the folder; PDF signature: the PDF */
   char *section, *def;     /* config: the section and the default; setting: section and value */
-  unsigned char *data;     /* byte array: the bytes, NUL-terminated */
+  char *docnum;            /* card: the DocumentNumber read when it was opened */
+  unsigned char *data;     /* byte array, card file, document: the bytes, NUL-terminated */
   size_t len;
-  struct Obj *next;        /* lists: settings */
+  struct Obj *card;        /* what a card hands out: that card */
+  struct Obj *slot[S_COUNT];
+  struct Obj *next;        /* lists: settings, opened cards */
 } Obj;
 
 static void obj_free(Obj *o) {
   if (!o) return;
+  for (int i = 0; i < S_COUNT; i++) obj_free(o->slot[i]);
   free(o->text);
   free(o->section);
   free(o->def);
+  free(o->docnum);
   free(o->data);
   free(o);
 }
@@ -187,3 +196,243 @@ void DRARAREL_Config_setLong(Obj *c, int value) {
 
 /* The test mode is the setting of DRARAREL_PARAM_GENERAL_TESTMODE. */
 void DRARAREL_Config_SetTestMode(int on) { set(known[1][1], known[1][0], on ? "1" : "0"); }
+
+/* ---- files ---- */
+
+/* A whole file, NUL-terminated; NULL with errno set when it can't be read. */
+static unsigned char *slurp(const char *path, size_t *len) {
+  FILE *f = fopen(path, "rb");
+  unsigned char *data = NULL;
+  size_t n = 0, cap = 0, got = 1;
+  if (!f) return NULL;
+  while (got) {
+    if (cap - n < 4097) data = realloc(data, cap = 2 * cap + 8192);
+    n += got = fread(data + n, 1, cap - n - 1, f);
+  }
+  if (ferror(f)) {
+    free(data);
+    data = NULL;
+    errno = EIO;
+  } else {
+    data[n] = 0;
+    *len = n;
+  }
+  fclose(f);
+  return data;
+}
+
+static unsigned char *slurp_at(const char *dir, const char *name, size_t *len) {
+  char path[4096];
+  snprintf(path, sizeof path, "%s/%s", dir, name);
+  return slurp(path, len);
+}
+
+/* Writes a whole file, raising ExBadTransaction when it can't. */
+static int write_file(const char *path, const void *data, size_t len) {
+  FILE *f = fopen(path, "wb");
+  int ok = f && fwrite(data, 1, len, f) == len;
+  if (f && fclose(f)) ok = 0;
+  if (!ok) fail(EX_BAD_TRANSACTION);
+  return ok;
+}
+
+/* The value of id.txt's `name=value` line, or "" when there is none. */
+static char *field(const char *id, const char *name) {
+  size_t k = strlen(name);
+  for (const char *line = id; line; line = strchr(line, '\n'), line = line ? line + 1 : NULL)
+    if (!strncmp(line, name, k) && line[k] == '=') return strndup(line + k + 1, strcspn(line + k + 1, "\r\n"));
+  return strdup("");
+}
+
+/* The DocumentNumber in the folder's id.txt; NULL when there is no id.txt. */
+static char *document_number(const char *dir) {
+  size_t n;
+  char *id = (char *)slurp_at(dir, "id.txt", &n);
+  char *number = id ? field(id, "DocumentNumber") : NULL;
+  free(id);
+  return number;
+}
+
+/* ---- the reader and its card ---- */
+
+/* Every card opened, newest first. A card stays while the process runs, as in its reader. */
+static Obj *cards;
+
+Obj *new_DRARAREL_Reader(const char *name) {
+  Obj *r;
+  if (!name) return fail(EX_BAD_USAGE);
+  r = obj_new();
+  r->text = strdup(name);
+  return r;
+}
+
+DELETE(Reader) UPCAST(Reader) DELETE(SmartCard) UPCAST(SmartCard) DELETE(EIDCard) UPCAST(EIDCard)
+
+/* The card in the reader: the one opened before, unless another card was put in since. */
+Obj *DRARAREL_Reader_getEIDCard(Obj *r) {
+  struct stat st;
+  char *number;
+  Obj *c = cards;
+  if (stat(r->text, &st) || !S_ISDIR(st.st_mode)) return fail(EX_NO_CARD);
+  if (!(number = document_number(r->text))) return fail(EX_CARD_TYPE_UNKNOWN);
+  while (c && strcmp(c->text, r->text)) c = c->next;
+  if (c && !strcmp(c->docnum, number)) {
+    free(number);
+    return c;
+  }
+  c = obj_new();
+  c->text = strdup(r->text);
+  c->docnum = number;
+  c->next = cards;
+  cards = c;
+  return c;
+}
+
+/* Raises ExCardChanged unless id.txt still holds the DocumentNumber read when the card was opened. */
+static int card_ok(Obj *card) {
+  char *number = document_number(card->text);
+  int ok = number && !strcmp(number, card->docnum);
+  free(number);
+  if (!ok) fail(EX_CARD_CHANGED);
+  return ok;
+}
+
+/* A card file, raising ExCmdNotSupported when it is absent and ExBadTransaction when unreadable. */
+static unsigned char *card_read(Obj *card, const char *name, size_t *len) {
+  unsigned char *data;
+  if (!card_ok(card)) return NULL;
+  data = slurp_at(card->text, name, len);
+  if (!data) fail(errno == ENOENT ? EX_CMD_NOT_SUPPORTED : EX_BAD_TRANSACTION);
+  return data;
+}
+
+/* The card's object of a slot, now holding the given bytes. */
+static Obj *hand_out(Obj *card, int slot, unsigned char *data, size_t len) {
+  Obj *o = card->slot[slot] ? card->slot[slot] : (card->slot[slot] = obj_new());
+  free(o->data);
+  o->data = data;
+  o->len = len;
+  o->card = card;
+  return o;
+}
+
+static Obj *card_object(Obj *card, int slot, const char *name) {
+  size_t n;
+  unsigned char *data = card_read(card, name, &n);
+  return data ? hand_out(card, slot, data, n) : NULL;
+}
+
+Obj *DRARAREL_EIDCard_getID(Obj *card) {
+  size_t n;
+  unsigned char *id = card_read(card, "id.txt", &n);
+  return id ? hand_out(card, S_ID, id, n) : NULL;
+}
+
+DELETE(EId) UPCAST(EId)
+
+#define EID_GET(N) char *DRARAREL_EId_get##N(Obj *id) { return field((char *)id->data, #N); }
+EID_GET(DocumentVersion) EID_GET(DocumentType) EID_GET(Country) EID_GET(GivenName) EID_GET(Surname)
+EID_GET(Gender) EID_GET(DateOfBirth) EID_GET(Nationality) EID_GET(DocumentPAN)
+EID_GET(ValidityBeginDate) EID_GET(ValidityEndDate) EID_GET(Height) EID_GET(DocumentNumber)
+EID_GET(CivilianIdNumber) EID_GET(KindOfTitle) EID_GET(PlaceOfBirth) EID_GET(Residence)
+EID_GET(IssuingEntity) EID_GET(LocalofRequest) EID_GET(GivenNameFather) EID_GET(SurnameFather)
+EID_GET(GivenNameMother) EID_GET(SurnameMother) EID_GET(Parents) EID_GET(Validation) EID_GET(MRZ1)
+EID_GET(MRZ2) EID_GET(MRZ3) EID_GET(AccidentalIndications)
+
+Obj *DRARAREL_EId_getPhotoObj(Obj *id) { return card_object(id->card, S_PHOTO, "photo"); }
+Obj *DRARAREL_EId_getCardAuthKeyObj(Obj *id) { return card_object(id->card, S_AUTHKEY, "cardauthkey"); }
+Obj *DRARAREL_EIDCard_getSod(Obj *card) { return card_object(card, S_SOD, "sod"); }
+Obj *DRARAREL_EIDCard_getVersionInfo(Obj *card) { return card_object(card, S_VERSION, "version"); }
+
+/* Writes s to f with XML's special characters escaped. */
+static void xml_put(FILE *f, const char *s) {
+  for (; *s; s++) {
+    switch (*s) {
+      case '<': fputs("&lt;", f); break;
+      case '>': fputs("&gt;", f); break;
+      case '&': fputs("&amp;", f); break;
+      case '"': fputs("&quot;", f); break;
+      default: fputc(*s, f);
+    }
+  }
+}
+
+Obj *new_DRARAREL_XmlUserRequestedInfo(void) { return obj_new(); }
+
+/* An XML document with one element for each `Name=value` line of id.txt. */
+Obj *DRARAREL_EIDCard_getXmlEIDDoc(Obj *card, Obj *info) {
+  size_t n;
+  char *id, *doc, *line, *end, *value;
+  FILE *f;
+  if (!info) return fail(EX_BAD_USAGE);
+  if (!(id = (char *)card_read(card, "id.txt", &n))) return NULL;
+  f = open_memstream(&doc, &n);
+  fputs("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<EIDData>\n", f);
+  for (line = strtok_r(id, "\r\n", &end); line; line = strtok_r(NULL, "\r\n", &end)) {
+    if (!(value = strchr(line, '='))) continue;
+    *value++ = 0;
+    fprintf(f, "  <%s>", line);
+    xml_put(f, value);
+    fprintf(f, "</%s>\n", line);
+  }
+  fputs("</EIDData>\n", f);
+  fclose(f);
+  free(id);
+  return hand_out(card, S_XML, (unsigned char *)doc, n);
+}
+
+Obj *DRARAREL_EIDCard_getFingerprintInfo(Obj *card, const char *pin) {
+  size_t n;
+  unsigned char *data;
+  char *want;
+  int right;
+  Obj *o;
+  if (!pin) return fail(EX_BAD_USAGE);
+  if (!(want = (char *)card_read(card, "pin", &n))) return NULL;
+  want[strcspn(want, "\r\n")] = 0;
+  right = !strcmp(want, pin);
+  free(want);
+  if (!right) return fail(EX_CMD_NOT_ALLOWED);
+  if (!(data = card_read(card, "fingerprints", &n))) return NULL;
+  o = obj_new();
+  o->data = data;
+  o->len = n;
+  return o;
+}
+
+/* ---- personal notes ---- */
+
+Obj *new_DRARAREL_ByteArray(const unsigned char *data, unsigned len) {
+  Obj *o;
+  if (!data) return fail(EX_BAD_USAGE);
+  o = obj_new();
+  o->data = malloc(len + 1);
+  memcpy(o->data, data, len);
+  o->data[len] = 0;
+  o->len = len;
+  return o;
+}
+
+/* Writes the card's notes file; notes is a DRARAREL_Notes, of which there is one. */
+static int write_notes(Obj *card, const void *data, size_t len, int notes) {
+  char path[4096];
+  if (notes != 0 || !data) {
+    fail(EX_BAD_USAGE);
+    return 0;
+  }
+  if (!card_ok(card)) return 0;
+  snprintf(path, sizeof path, "%s/notes", card->text);
+  return write_file(path, data, len);
+}
+
+int DRARAREL_EIDCard_writePersonalNotes(Obj *card, Obj *bytes, int notes) {
+  return write_notes(card, bytes ? bytes->data : NULL, bytes ? bytes->len : 0, notes);
+}
+
+int DRARAREL_EIDCard_clearPersonalNotes(Obj *card, int notes) { return write_notes(card, "", 0, notes); }
+
+char *DRARAREL_EIDCard_readPersonalNotes(Obj *card, int notes) {
+  size_t n;
+  if (notes != 0) return fail(EX_BAD_USAGE);
+  return (char *)card_read(card, "notes", &n);
+}
