@@ -17,6 +17,7 @@ enum { S_ID, S_PHOTO, S_AUTHKEY, S_SOD, S_VERSION, S_XML, S_ROOTCAPUB, S_CERTS, 
 /* One native object of any class; each class uses the fields it needs, and every delete frees it. */
 typedef struct Obj {
   int code;                /* error: its code */
+  int sod_check;           /* card: whether getID checks the SOD */
   char *text;              /* config: the name; reader, card: the folder; PDF signature: the PDF */
   char *section, *def;     /* config: the section and the default; setting: section and value */
   char *docnum;            /* card: the DocumentNumber read when it was opened */
@@ -24,12 +25,24 @@ typedef struct Obj {
   size_t len;
   struct Obj *card;        /* what a card hands out: that card */
   struct Obj *slot[S_COUNT];
-  struct Obj *next;        /* lists: settings, opened cards */
+  struct Obj *next;        /* lists: settings, opened cards, added certificates, SOD CAs */
+  struct Obj *added, *cas; /* certificate collection: the certificates and the SOD CAs added */
 } Obj;
+
+static void obj_free(Obj *o);
+
+static void list_free(Obj *o) {
+  for (Obj *next; o; o = next) {
+    next = o->next;
+    obj_free(o);
+  }
+}
 
 static void obj_free(Obj *o) {
   if (!o) return;
   for (int i = 0; i < S_COUNT; i++) obj_free(o->slot[i]);
+  list_free(o->added);
+  list_free(o->cas);
   free(o->text);
   free(o->section);
   free(o->def);
@@ -322,9 +335,13 @@ static Obj *card_object(Obj *card, int slot, const char *name) {
   return data ? hand_out(card, slot, data, n) : NULL;
 }
 
+static int sod_ok(Obj *card);
+
 Obj *DRARAREL_EIDCard_getID(Obj *card) {
   size_t n;
-  unsigned char *id = card_read(card, "id.txt", &n);
+  unsigned char *id;
+  if (card->sod_check && !sod_ok(card)) return NULL;
+  id = card_read(card, "id.txt", &n);
   return id ? hand_out(card, S_ID, id, n) : NULL;
 }
 
@@ -435,4 +452,110 @@ char *DRARAREL_EIDCard_readPersonalNotes(Obj *card, int notes) {
   size_t n;
   if (notes != 0) return fail(EX_BAD_USAGE);
   return (char *)card_read(card, "notes", &n);
+}
+
+/* ---- certificates and the SOD check ---- */
+
+/* The card's certificate files, by DRARAREL_CertifType, and the error that each one's absence gives. */
+static const char *cert_files[4] = {"root.der", "ca.der", "signature.der", "authentication.der"};
+static const int cert_missing[4] = {EX_CERT_NO_ROOT, EX_CERT_NO_ISSUER, EX_CMD_NOT_SUPPORTED, EX_CMD_NOT_SUPPORTED};
+
+static Obj *certificates(Obj *card) {
+  if (!card->slot[S_CERTS]) card->slot[S_CERTS] = obj_new();
+  card->slot[S_CERTS]->card = card;
+  return card->slot[S_CERTS];
+}
+
+Obj *DRARAREL_SmartCard_getCertificates(Obj *card) { return card_ok(card) ? certificates(card) : NULL; }
+
+DELETE(Crypto) UPCAST(Crypto) DELETE(Certificates) UPCAST(Certificates)
+
+static Obj *cert_of_type(Obj *card, int type) {
+  size_t n;
+  unsigned char *der;
+  if (type < 0 || type > 3) return fail(EX_BAD_USAGE);
+  if (!card_ok(card)) return NULL;
+  if (!(der = slurp_at(card->text, cert_files[type], &n))) return fail(errno == ENOENT ? cert_missing[type] : EX_BAD_TRANSACTION);
+  return hand_out(card, S_CERT + type, der, n);
+}
+
+/* Puts the types of the certificates present on the card into types, in file order; returns how many. */
+static unsigned present(Obj *card, int types[4]) {
+  char path[4096];
+  struct stat st;
+  unsigned n = 0;
+  for (int t = 0; t < 4; t++) {
+    snprintf(path, sizeof path, "%s/%s", card->text, cert_files[t]);
+    if (!stat(path, &st)) types[n++] = t;
+  }
+  return n;
+}
+
+Obj *DRARAREL_EIDCard_getCert(Obj *card, int type) { return cert_of_type(card, type); }
+Obj *DRARAREL_EIDCard_getRootCert(Obj *card) { return cert_of_type(card, 0); }
+Obj *DRARAREL_EIDCard_getCACert(Obj *card) { return cert_of_type(card, 1); }
+Obj *DRARAREL_EIDCard_getSignatureCert(Obj *card) { return cert_of_type(card, 2); }
+Obj *DRARAREL_EIDCard_getAuthenticationCert(Obj *card) { return cert_of_type(card, 3); }
+Obj *DRARAREL_EIDCard_getRootCAPubKey(Obj *card) { return card_object(card, S_ROOTCAPUB, "rootcapubkey"); }
+Obj *DRARAREL_Certificates_getCert__SWIG_1(Obj *certs, int type) { return cert_of_type(certs->card, type); }
+Obj *DRARAREL_Certificates_getRootCert(Obj *certs) { return cert_of_type(certs->card, 0); }
+Obj *DRARAREL_Certificates_getCACert(Obj *certs) { return cert_of_type(certs->card, 1); }
+Obj *DRARAREL_Certificates_getSignatureCert(Obj *certs) { return cert_of_type(certs->card, 2); }
+Obj *DRARAREL_Certificates_getAuthenticationCert(Obj *certs) { return cert_of_type(certs->card, 3); }
+
+unsigned DRARAREL_Certificates_countFromCard(Obj *certs) {
+  int types[4];
+  return card_ok(certs->card) ? present(certs->card, types) : 0;
+}
+
+unsigned DRARAREL_Certificates_countAll(Obj *certs) {
+  unsigned n = DRARAREL_Certificates_countFromCard(certs);
+  for (Obj *a = certs->added; a; a = a->next) n++;
+  return n;
+}
+
+Obj *DRARAREL_Certificates_getCertFromCard(Obj *certs, unsigned i) {
+  int types[4];
+  if (!card_ok(certs->card)) return NULL;
+  return i < present(certs->card, types) ? cert_of_type(certs->card, types[i]) : fail(EX_BAD_USAGE);
+}
+
+/* The card's certificates first, then the ones added, in the order they were added. */
+Obj *DRARAREL_Certificates_getCert__SWIG_0(Obj *certs, unsigned i) {
+  int types[4];
+  unsigned n;
+  Obj *a = certs->added;
+  if (!card_ok(certs->card)) return NULL;
+  if (i < (n = present(certs->card, types))) return cert_of_type(certs->card, types[i]);
+  for (i -= n; a && i; i--) a = a->next;
+  return a ? a : fail(EX_BAD_USAGE);
+}
+
+/* Appends a copy of the bytes to a list and returns it. */
+static Obj *append(Obj **list, Obj *bytes) {
+  if (!bytes) return fail(EX_BAD_USAGE);
+  while (*list) list = &(*list)->next;
+  return *list = new_DRARAREL_ByteArray(bytes->data, bytes->len);
+}
+
+Obj *DRARAREL_Certificates_addCertificate(Obj *certs, Obj *der) { return append(&certs->added, der); }
+void DRARAREL_Certificates_addToSODCAs(Obj *certs, Obj *der) { append(&certs->cas, der); }
+
+void DRARAREL_Certificates_resetSODCAs(Obj *certs) {
+  list_free(certs->cas);
+  certs->cas = NULL;
+}
+
+void DRARAREL_EIDCard_doSODCheck(Obj *card, int check) { card->sod_check = check; }
+
+/* Passes while a SOD CA added has the bytes of the card's sodca file; else raises ExCertNoIssuer. */
+static int sod_ok(Obj *card) {
+  size_t n;
+  unsigned char *sodca = card_read(card, "sodca", &n);
+  Obj *a = certificates(card)->cas;
+  if (!sodca) return 0;
+  while (a && (a->len != n || memcmp(a->data, sodca, n))) a = a->next;
+  free(sodca);
+  if (!a) fail(EX_CERT_NO_ISSUER);
+  return a != NULL;
 }
