@@ -9,6 +9,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/stat.h>
+#include <time.h>
 #include <wchar.h>
 
 /* What a card hands out and keeps: each kind of object has its slot, refreshed on every call. */
@@ -558,4 +559,143 @@ static int sod_ok(Obj *card) {
   free(sodca);
   if (!a) fail(EX_CERT_NO_ISSUER);
   return a != NULL;
+}
+
+/* ---- signing ---- */
+
+/* The signer named in id.txt; NULL after raising when the card can't be read. */
+static char *signer(Obj *card) {
+  size_t n;
+  char *id = (char *)card_read(card, "id.txt", &n), *given, *surname, *name;
+  if (!id) return NULL;
+  given = field(id, "GivenName");
+  surname = field(id, "Surname");
+  name = malloc(strlen(given) + strlen(surname) + 2);
+  sprintf(name, "%s %s", given, surname);
+  free(id);
+  free(given);
+  free(surname);
+  return name;
+}
+
+enum { XADES, XADES_T, XADES_A };
+
+/* Writes at out one signature of the n inputs, naming each with the FNV-1a digest of its bytes;
+   XAdES-T adds a timestamp, and XAdES-A a timestamp and an archive timestamp. Returns its bytes. */
+static Obj *xades(Obj *card, const char *out, const char **paths, unsigned n, int level) {
+  char *name, *doc, stamp[32];
+  size_t len, size;
+  unsigned char *data;
+  time_t now = time(NULL);
+  FILE *f;
+  Obj *sig;
+  if (!out || !paths || !n) return fail(EX_BAD_USAGE);
+  if (!(name = signer(card))) return NULL;
+  f = open_memstream(&doc, &size);
+  fputs("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<XAdESSignature>\n  <Signer>", f);
+  xml_put(f, name);
+  fputs("</Signer>\n", f);
+  free(name);
+  for (unsigned i = 0; i < n; i++) {
+    unsigned long long digest = 14695981039346656037ULL;
+    if (!(data = slurp(paths[i], &len))) {
+      fclose(f);
+      free(doc);
+      return fail(EX_BAD_TRANSACTION);
+    }
+    for (size_t k = 0; k < len; k++) digest = (digest ^ data[k]) * 1099511628211ULL;
+    free(data);
+    fputs("  <Input name=\"", f);
+    xml_put(f, paths[i]);
+    fprintf(f, "\" digest=\"fnv1a:%016llx\"/>\n", digest);
+  }
+  strftime(stamp, sizeof stamp, "%Y-%m-%dT%H:%M:%SZ", gmtime(&now));
+  if (level >= XADES_T) fprintf(f, "  <SignatureTimeStamp>%s</SignatureTimeStamp>\n", stamp);
+  if (level == XADES_A) fprintf(f, "  <ArchiveTimeStamp>%s</ArchiveTimeStamp>\n", stamp);
+  fputs("</XAdESSignature>\n", f);
+  fclose(f);
+  if (!write_file(out, doc, size)) {
+    free(doc);
+    return NULL;
+  }
+  sig = obj_new();
+  sig->data = (unsigned char *)doc;
+  sig->len = size;
+  return sig;
+}
+
+/* Writes into the folder dir one signature for each input, named after it. */
+static void xades_each(Obj *card, const char *dir, const char **paths, unsigned n, int level) {
+  char out[4096];
+  const char *base;
+  Obj *sig;
+  if (!dir || !paths || !n) {
+    fail(EX_BAD_USAGE);
+    return;
+  }
+  for (unsigned i = 0; i < n; i++) {
+    base = strrchr(paths[i], '/');
+    snprintf(out, sizeof out, "%s/%s.xml", dir, base ? base + 1 : paths[i]);
+    if (!(sig = xades(card, out, paths + i, 1, level))) return;
+    obj_free(sig);
+  }
+}
+
+#define SIGN_XADES(V, LEVEL) \
+  Obj *DRARAREL_EIDCard_SignXades##V(Obj *card, const char *out, const char **paths, unsigned n) { \
+    return xades(card, out, paths, n, LEVEL); } \
+  void DRARAREL_EIDCard_SignXades##V##Individual(Obj *card, const char *dir, const char **paths, unsigned n) { \
+    xades_each(card, dir, paths, n, LEVEL); }
+SIGN_XADES(, XADES) SIGN_XADES(T, XADES_T) SIGN_XADES(A, XADES_A)
+
+Obj *new_DRARAREL_PDFSignature(const char *path) {
+  Obj *o;
+  if (!path) return fail(EX_BAD_USAGE);
+  o = obj_new();
+  o->text = strdup(path);
+  return o;
+}
+
+/* Writes out as the PDF's bytes followed by a signature record; placement says where it stands. */
+static int sign_pdf(Obj *card, Obj *pdf, int page, const char *placement, const char *location,
+                    const char *reason, const char *out) {
+  size_t n, size;
+  unsigned char *data;
+  char *name, *doc;
+  FILE *f;
+  int ok;
+  if (!pdf || page < 1 || !out) {
+    fail(EX_BAD_USAGE);
+    return -1;
+  }
+  if (!(name = signer(card))) return -1;
+  if (!(data = slurp(pdf->text, &n))) {
+    free(name);
+    fail(EX_BAD_TRANSACTION);
+    return -1;
+  }
+  f = open_memstream(&doc, &size);
+  fwrite(data, 1, n, f);
+  fprintf(f, "\n%%%%Signature /Page %d %s /Location (%s) /Reason (%s) /Signer (%s)\n", page, placement,
+          location ? location : "", reason ? reason : "", name);
+  fclose(f);
+  ok = write_file(out, doc, size);
+  free(data);
+  free(name);
+  free(doc);
+  return ok ? 0 : -1;
+}
+
+int DRARAREL_EIDCard_SignPDF__SWIG_0(Obj *card, Obj *pdf, int page, int sector, int landscape,
+                                     const char *location, const char *reason, const char *out) {
+  char placement[64];
+  snprintf(placement, sizeof placement, "/Sector %d /Landscape %s", sector, landscape ? "true" : "false");
+  return sign_pdf(card, pdf, page, placement, location, reason, out);
+}
+
+int DRARAREL_EIDCard_SignPDF__SWIG_1(Obj *card, Obj *pdf, int page, double x, double y,
+                                     const char *location, const char *reason, const char *out) {
+  char placement[96];
+  snprintf(placement, sizeof placement, "/X %g /Y %g", x, y);
+  return sign_pdf(card, pdf, page, placement, location, reason, out);
 }
