@@ -146,46 +146,46 @@ public class DRARAREL_EIDCard : DRARAREL_SmartCard {
     // reads that many entries.
     IntPtr[] paths_bytes = new IntPtr[paths.Length];
     GCHandle[] paths_gch = new GCHandle[paths.Length];
-    for (long t_I = 0; t_I < paths.Length; ++t_I) {
-      paths_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[t_I]), GCHandleType.Pinned);
-      paths_bytes[t_I] = paths_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < paths.Length; ++i) {
+      paths_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[i]), GCHandleType.Pinned);
+      paths_bytes[i] = paths_gch[i].AddrOfPinnedObject();
     }
 
     // The returned byte array is owned by the caller's wrapper and freed when it is disposed.
     try { DRARAREL_ByteArray ret = new DRARAREL_ByteArray(cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXades(swigCPtr, output_path_bytes, paths_bytes, n_paths), true);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
       return ret;
-    } finally { for (long t_I = 0; t_I < paths.Length; ++t_I)  paths_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < paths.Length; ++i)  paths_gch[i].Free(); }
   }
 
   public DRARAREL_ByteArray SignXadesT(string output_path, string[] path, uint n_paths) {
     byte[] output_path_bytes = cvmwlib_dotNetPINVOKE.ToUTF8(output_path);
     IntPtr[] path_bytes = new IntPtr[path.Length];
     GCHandle[] path_gch = new GCHandle[path.Length];
-    for (long t_I = 0; t_I < path.Length; ++t_I) {
-      path_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(path[t_I]), GCHandleType.Pinned);
-      path_bytes[t_I] = path_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < path.Length; ++i) {
+      path_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(path[i]), GCHandleType.Pinned);
+      path_bytes[i] = path_gch[i].AddrOfPinnedObject();
     }
 
     try { DRARAREL_ByteArray ret = new DRARAREL_ByteArray(cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXadesT(swigCPtr, output_path_bytes, path_bytes, n_paths), true);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
       return ret;
-    } finally { for (long t_I = 0; t_I < path.Length; ++t_I)  path_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < path.Length; ++i)  path_gch[i].Free(); }
   }
 
   public DRARAREL_ByteArray SignXadesA(string output_path, string[] path, uint n_paths) {
     byte[] output_path_bytes = cvmwlib_dotNetPINVOKE.ToUTF8(output_path);
     IntPtr[] path_bytes = new IntPtr[path.Length];
     GCHandle[] path_gch = new GCHandle[path.Length];
-    for (long t_I = 0; t_I < path.Length; ++t_I) {
-      path_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(path[t_I]), GCHandleType.Pinned);
-      path_bytes[t_I] = path_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < path.Length; ++i) {
+      path_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(path[i]), GCHandleType.Pinned);
+      path_bytes[i] = path_gch[i].AddrOfPinnedObject();
     }
 
     try { DRARAREL_ByteArray ret = new DRARAREL_ByteArray(cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXadesA(swigCPtr, output_path_bytes, path_bytes, n_paths), true);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
       return ret;
-    } finally { for (long t_I = 0; t_I < path.Length; ++t_I)  path_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < path.Length; ++i)  path_gch[i].Free(); }
   }
 
   /// <summary>
@@ -196,42 +196,42 @@ public class DRARAREL_EIDCard : DRARAREL_SmartCard {
     byte[] output_path_bytes = cvmwlib_dotNetPINVOKE.ToUTF8(output_path);
     IntPtr[] paths_bytes = new IntPtr[paths.Length];
     GCHandle[] paths_gch = new GCHandle[paths.Length];
-    for (long t_I = 0; t_I < paths.Length; ++t_I) {
-      paths_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[t_I]), GCHandleType.Pinned);
-      paths_bytes[t_I] = paths_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < paths.Length; ++i) {
+      paths_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[i]), GCHandleType.Pinned);
+      paths_bytes[i] = paths_gch[i].AddrOfPinnedObject();
     }
 
     try { cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXadesIndividual(swigCPtr, output_path_bytes, paths_bytes, n_paths);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
-    } finally { for (long t_I = 0; t_I < paths.Length; ++t_I)  paths_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < paths.Length; ++i)  paths_gch[i].Free(); }
   }
 
   public void SignXadesTIndividual(string output_path, string[] paths, uint n_paths) {
     byte[] output_path_bytes = cvmwlib_dotNetPINVOKE.ToUTF8(output_path);
     IntPtr[] paths_bytes = new IntPtr[paths.Length];
     GCHandle[] paths_gch = new GCHandle[paths.Length];
-    for (long t_I = 0; t_I < paths.Length; ++t_I) {
-      paths_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[t_I]), GCHandleType.Pinned);
-      paths_bytes[t_I] = paths_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < paths.Length; ++i) {
+      paths_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[i]), GCHandleType.Pinned);
+      paths_bytes[i] = paths_gch[i].AddrOfPinnedObject();
     }
 
     try { cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXadesTIndividual(swigCPtr, output_path_bytes, paths_bytes, n_paths);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
-    } finally { for (long t_I = 0; t_I < paths.Length; ++t_I)  paths_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < paths.Length; ++i)  paths_gch[i].Free(); }
   }
 
   public void SignXadesAIndividual(string output_path, string[] paths, uint n_paths) {
     byte[] output_path_bytes = cvmwlib_dotNetPINVOKE.ToUTF8(output_path);
     IntPtr[] paths_bytes = new IntPtr[paths.Length];
     GCHandle[] paths_gch = new GCHandle[paths.Length];
-    for (long t_I = 0; t_I < paths.Length; ++t_I) {
-      paths_gch[t_I] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[t_I]), GCHandleType.Pinned);
-      paths_bytes[t_I] = paths_gch[t_I].AddrOfPinnedObject();
+    for (long i = 0; i < paths.Length; ++i) {
+      paths_gch[i] = GCHandle.Alloc(cvmwlib_dotNetPINVOKE.ToUTF8(paths[i]), GCHandleType.Pinned);
+      paths_bytes[i] = paths_gch[i].AddrOfPinnedObject();
     }
 
     try { cvmwlib_dotNetPINVOKE.DRARAREL_EIDCard_SignXadesAIndividual(swigCPtr, output_path_bytes, paths_bytes, n_paths);
       if (cvmwlib_dotNetPINVOKE.SWIGPendingException.Pending) throw cvmwlib_dotNetPINVOKE.SWIGPendingException.Retrieve();
-    } finally { for (long t_I = 0; t_I < paths.Length; ++t_I)  paths_gch[t_I].Free(); }
+    } finally { for (long i = 0; i < paths.Length; ++i)  paths_gch[i].Free(); }
   }
 
   /// <summary>
