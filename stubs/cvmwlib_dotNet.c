@@ -12,8 +12,11 @@
 #include <time.h>
 #include <wchar.h>
 
+/* The kinds of the card's certificates, numbered as DRARAREL_CertifType. */
+enum { ROOT, CA, SIGNATURE, AUTHENTICATION, CERT_TYPES };
+
 /* What a card hands out and keeps: each kind of object has its slot, refreshed on every call. */
-enum { S_ID, S_PHOTO, S_AUTHKEY, S_SOD, S_VERSION, S_XML, S_ROOTCAPUB, S_CERTS, S_CERT, S_COUNT = S_CERT + 4 };
+enum { S_ID, S_PHOTO, S_AUTHKEY, S_SOD, S_VERSION, S_XML, S_ROOTCAPUB, S_CERTS, S_CERT, S_COUNT = S_CERT + CERT_TYPES };
 
 /* One native object of any class; each class uses the fields it needs, and every delete frees it. */
 typedef struct Obj {
@@ -118,7 +121,8 @@ EXCEPTION(ExBadUsage, EX_BAD_USAGE)
 
 /* ---- settings: values set live in memory for the life of the process ---- */
 
-/* The known settings, by DRARAREL_Param: name, section and default. */
+/* The known settings, numbered as DRARAREL_Param: name, section and default. */
+enum { LANGUAGE, TESTMODE, LOGGING_LEVEL };
 static const char *known[][3] = {
   {"language", "general", "en"},
   {"testmode", "general", "0"},
@@ -208,8 +212,7 @@ void DRARAREL_Config_setLong(Obj *c, int value) {
   set(c->section, c->text, text);
 }
 
-/* The test mode is the setting of DRARAREL_PARAM_GENERAL_TESTMODE. */
-void DRARAREL_Config_SetTestMode(int on) { set(known[1][1], known[1][0], on ? "1" : "0"); }
+void DRARAREL_Config_SetTestMode(int on) { set(known[TESTMODE][1], known[TESTMODE][0], on ? "1" : "0"); }
 
 /* ---- files ---- */
 
@@ -431,10 +434,13 @@ Obj *new_DRARAREL_ByteArray(const unsigned char *data, unsigned len) {
   return o;
 }
 
-/* Writes the card's notes file; notes is a DRARAREL_Notes, of which there is one. */
+/* The card's notes files, numbered as DRARAREL_Notes. */
+enum { NOTES_PERSONAL };
+
+/* Writes the card's notes file. */
 static int write_notes(Obj *card, const void *data, size_t len, int notes) {
   char path[4096];
-  if (notes != 0 || !data) {
+  if (notes != NOTES_PERSONAL || !data) {
     fail(EX_BAD_USAGE);
     return 0;
   }
@@ -451,15 +457,15 @@ int DRARAREL_EIDCard_clearPersonalNotes(Obj *card, int notes) { return write_not
 
 char *DRARAREL_EIDCard_readPersonalNotes(Obj *card, int notes) {
   size_t n;
-  if (notes != 0) return fail(EX_BAD_USAGE);
+  if (notes != NOTES_PERSONAL) return fail(EX_BAD_USAGE);
   return (char *)card_read(card, "notes", &n);
 }
 
 /* ---- certificates and the SOD check ---- */
 
 /* The card's certificate files, by DRARAREL_CertifType, and the error that each one's absence gives. */
-static const char *cert_files[4] = {"root.der", "ca.der", "signature.der", "authentication.der"};
-static const int cert_missing[4] = {EX_CERT_NO_ROOT, EX_CERT_NO_ISSUER, EX_CMD_NOT_SUPPORTED, EX_CMD_NOT_SUPPORTED};
+static const char *cert_files[CERT_TYPES] = {"root.der", "ca.der", "signature.der", "authentication.der"};
+static const int cert_missing[CERT_TYPES] = {EX_CERT_NO_ROOT, EX_CERT_NO_ISSUER, EX_CMD_NOT_SUPPORTED, EX_CMD_NOT_SUPPORTED};
 
 static Obj *certificates(Obj *card) {
   if (!card->slot[S_CERTS]) card->slot[S_CERTS] = obj_new();
@@ -474,18 +480,18 @@ DELETE(Crypto) UPCAST(Crypto) DELETE(Certificates) UPCAST(Certificates)
 static Obj *cert_of_type(Obj *card, int type) {
   size_t n;
   unsigned char *der;
-  if (type < 0 || type > 3) return fail(EX_BAD_USAGE);
+  if (type < 0 || type >= CERT_TYPES) return fail(EX_BAD_USAGE);
   if (!card_ok(card)) return NULL;
   if (!(der = slurp_at(card->text, cert_files[type], &n))) return fail(errno == ENOENT ? cert_missing[type] : EX_BAD_TRANSACTION);
   return hand_out(card, S_CERT + type, der, n);
 }
 
 /* Puts the types of the certificates present on the card into types, in file order; returns how many. */
-static unsigned present(Obj *card, int types[4]) {
+static unsigned present(Obj *card, int types[CERT_TYPES]) {
   char path[4096];
   struct stat st;
   unsigned n = 0;
-  for (int t = 0; t < 4; t++) {
+  for (int t = 0; t < CERT_TYPES; t++) {
     snprintf(path, sizeof path, "%s/%s", card->text, cert_files[t]);
     if (!stat(path, &st)) types[n++] = t;
   }
@@ -493,19 +499,19 @@ static unsigned present(Obj *card, int types[4]) {
 }
 
 Obj *DRARAREL_EIDCard_getCert(Obj *card, int type) { return cert_of_type(card, type); }
-Obj *DRARAREL_EIDCard_getRootCert(Obj *card) { return cert_of_type(card, 0); }
-Obj *DRARAREL_EIDCard_getCACert(Obj *card) { return cert_of_type(card, 1); }
-Obj *DRARAREL_EIDCard_getSignatureCert(Obj *card) { return cert_of_type(card, 2); }
-Obj *DRARAREL_EIDCard_getAuthenticationCert(Obj *card) { return cert_of_type(card, 3); }
+Obj *DRARAREL_EIDCard_getRootCert(Obj *card) { return cert_of_type(card, ROOT); }
+Obj *DRARAREL_EIDCard_getCACert(Obj *card) { return cert_of_type(card, CA); }
+Obj *DRARAREL_EIDCard_getSignatureCert(Obj *card) { return cert_of_type(card, SIGNATURE); }
+Obj *DRARAREL_EIDCard_getAuthenticationCert(Obj *card) { return cert_of_type(card, AUTHENTICATION); }
 Obj *DRARAREL_EIDCard_getRootCAPubKey(Obj *card) { return card_object(card, S_ROOTCAPUB, "rootcapubkey"); }
 Obj *DRARAREL_Certificates_getCert__SWIG_1(Obj *certs, int type) { return cert_of_type(certs->card, type); }
-Obj *DRARAREL_Certificates_getRootCert(Obj *certs) { return cert_of_type(certs->card, 0); }
-Obj *DRARAREL_Certificates_getCACert(Obj *certs) { return cert_of_type(certs->card, 1); }
-Obj *DRARAREL_Certificates_getSignatureCert(Obj *certs) { return cert_of_type(certs->card, 2); }
-Obj *DRARAREL_Certificates_getAuthenticationCert(Obj *certs) { return cert_of_type(certs->card, 3); }
+Obj *DRARAREL_Certificates_getRootCert(Obj *certs) { return cert_of_type(certs->card, ROOT); }
+Obj *DRARAREL_Certificates_getCACert(Obj *certs) { return cert_of_type(certs->card, CA); }
+Obj *DRARAREL_Certificates_getSignatureCert(Obj *certs) { return cert_of_type(certs->card, SIGNATURE); }
+Obj *DRARAREL_Certificates_getAuthenticationCert(Obj *certs) { return cert_of_type(certs->card, AUTHENTICATION); }
 
 unsigned DRARAREL_Certificates_countFromCard(Obj *certs) {
-  int types[4];
+  int types[CERT_TYPES];
   return card_ok(certs->card) ? present(certs->card, types) : 0;
 }
 
@@ -516,14 +522,14 @@ unsigned DRARAREL_Certificates_countAll(Obj *certs) {
 }
 
 Obj *DRARAREL_Certificates_getCertFromCard(Obj *certs, unsigned i) {
-  int types[4];
+  int types[CERT_TYPES];
   if (!card_ok(certs->card)) return NULL;
   return i < present(certs->card, types) ? cert_of_type(certs->card, types[i]) : fail(EX_BAD_USAGE);
 }
 
 /* The card's certificates first, then the ones added, in the order they were added. */
 Obj *DRARAREL_Certificates_getCert__SWIG_0(Obj *certs, unsigned i) {
-  int types[4];
+  int types[CERT_TYPES];
   unsigned n;
   Obj *a = certs->added;
   if (!card_ok(certs->card)) return NULL;
