@@ -342,11 +342,8 @@ static Obj *card_object(Obj *card, int slot, const char *name) {
 static int sod_ok(Obj *card);
 
 Obj *DRARAREL_EIDCard_getID(Obj *card) {
-  size_t n;
-  unsigned char *id;
   if (card->sod_check && !sod_ok(card)) return NULL;
-  id = card_read(card, "id.txt", &n);
-  return id ? hand_out(card, S_ID, id, n) : NULL;
+  return card_object(card, S_ID, "id.txt");
 }
 
 DELETE(EId) UPCAST(EId)
